@@ -1,0 +1,127 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class CharacterSelect : MonoBehaviour {
+    public SpriteRenderer player1Renderer;
+    public SpriteRenderer player1nameRenderer;
+    public SpriteRenderer player2Renderer;
+    public SpriteRenderer player2nameRenderer;
+    public AudioClip yes;
+    public AudioClip no;
+    public AudioSource stoppable;
+    public AudioSource narrator;
+    public AudioSource donde;
+    private AsyncOperation async;
+    public static string Player1 = "NIVAL";
+    public static string Player2 = "OI-LUK";
+
+    // Use this for initialization
+    void Start () {
+        var source = stoppable.GetComponent<AudioSource>();
+        var dondesuena = donde.GetComponent<AudioSource>();
+        var narrative = narrator.GetComponent<AudioSource>();
+        narrator.PlayOneShot(Resources.Load<AudioClip>("SFX/0/selectvoice"), 4f);
+        var p1Renderer = player1Renderer.GetComponent<SpriteRenderer>();
+        player1Renderer.sprite = CharacterList.GetCharacter(Player1).Face;
+        var p1nameRenderer = player1nameRenderer.GetComponent<SpriteRenderer>();
+        player1nameRenderer.sprite = CharacterList.GetCharacterName(Player1);
+        var p2Renderer = player2Renderer.GetComponent<SpriteRenderer>();
+        player2Renderer.sprite = CharacterList.GetCharacter(Player2).Face;
+        var p2nameRenderer = player2nameRenderer.GetComponent<SpriteRenderer>();
+        player2nameRenderer.sprite = CharacterList.GetCharacterName(Player2);
+        async = SceneManager.LoadSceneAsync("Testing", LoadSceneMode.Single);
+        async.allowSceneActivation = false;
+    }
+
+    void RefreshSelection()
+    {
+        player1Renderer.sprite = CharacterList.GetCharacter(Player1).Face;
+        player1nameRenderer.sprite = CharacterList.GetCharacterName(Player1);
+        player2Renderer.sprite = CharacterList.GetCharacter(Player2).Face;
+        player2nameRenderer.sprite = CharacterList.GetCharacterName(Player2);
+    }
+
+    void ChangeSelection()
+    {
+        if (Input.GetKeyDown(KeyCode.W))
+        {
+            Player1 = CharacterList.GetPreviousCharacter(Player1).Name;
+        }
+        if (Input.GetKeyDown(KeyCode.S))
+         {
+             Player1 = CharacterList.GetNextCharacter(Player1).Name;
+         }
+        if (Input.GetKeyDown(KeyCode.UpArrow))
+        {
+            Player2 = CharacterList.GetPreviousCharacter(Player2).Name;
+        }
+        if (Input.GetKeyDown(KeyCode.DownArrow))
+        {
+            Player2 = CharacterList.GetNextCharacter(Player2).Name;
+        }
+    }
+
+    public void GetInput(string input)
+    {
+        switch (input)
+        {
+            case "Escape":
+                StartCoroutine(LoadAScene("SelectStage"));
+                break;
+            case "W":
+                Player1 = CharacterList.GetPreviousCharacter(Player1).Name;
+                break;
+            case "S":
+                Player1 = CharacterList.GetNextCharacter(Player1).Name;
+                break;
+            case "Up":
+                Player2 = CharacterList.GetPreviousCharacter(Player2).Name;
+                break;
+            case "Down":
+                Player2 = CharacterList.GetNextCharacter(Player2).Name;
+                break;
+            case "Enter":
+                StartCoroutine(LoadAScene(""));
+                break;
+        }
+    }
+
+    // Update is called once per frame
+    void Update () {
+        RefreshSelection();
+        if (Input.anyKey)
+        {
+            if (Input.GetKey(KeyCode.Escape) || Input.GetMouseButtonDown(1))
+            {
+                StartCoroutine(LoadAScene("SelectStage"));
+            }
+            if (Input.GetKey(KeyCode.Space) || Input.GetKey(KeyCode.KeypadEnter) || Input.GetKey(KeyCode.Return))
+            {
+                StartCoroutine(LoadAScene(""));
+            }
+            ChangeSelection();
+        }
+    }
+
+    IEnumerator LoadAScene (string sceneName)
+    {
+        stoppable.Stop();
+        if (sceneName == "")
+        {
+            donde.PlayOneShot(yes, 1f);
+        } else
+        {
+            donde.PlayOneShot(no, 1f);
+        }
+        yield return new WaitForSeconds(0.5f);
+        if (sceneName == "")
+        {
+            async.allowSceneActivation = true;
+        } else
+        {
+            SceneManager.LoadScene(sceneName, LoadSceneMode.Single);
+        }
+    }
+}
