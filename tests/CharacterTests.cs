@@ -17,9 +17,11 @@ public class CharacterTests : Screen
         Engine.Frame();
         Engine.Frame(KeyCode.W);
         Assert.Equal("QAPAQ", CharacterSelect.Player1);
-        Engine.Frame(KeyCode.Return);
+        Frames(3, KeyCode.Return);
         Frames(25);
-        Sees("donde: plays yes", "scene Testing");
+        Sees("donde: plays yes");
+        SeesNo("donde: plays yes");
+        Sees("scene Testing");
     }
 
     [Fact]

@@ -10,10 +10,12 @@ public class OptionsTests : Screen
         Open("SelectOptions");
         Engine.Frame(KeyCode.RightArrow);
         Sees("option: sprite fullkeyboard", "option: sprite eachSide");
-        Engine.Frame(KeyCode.Escape);
+        Frames(3, KeyCode.Escape);
         Frames(25);
         Assert.Equal(2, OptionList.keyboardConfig);
-        Sees("donde: plays no", "scene MainScreen");
+        Sees("donde: plays no");
+        SeesNo("donde: plays no");
+        Sees("scene MainScreen");
 
         Open("SelectOptions");
         Engine.Frame(KeyCode.LeftArrow);

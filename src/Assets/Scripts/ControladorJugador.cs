@@ -53,7 +53,7 @@ public class ControladorJugador : MonoBehaviour {
     }
 
     // Update is called once per frame
-    void FixedUpdate () 
+    void Update () 
 	{
 		if (transform.position.x >= boundary || transform.position.x <= -1 * boundary || transform.position.y < floorHeight - 1) 
 		{

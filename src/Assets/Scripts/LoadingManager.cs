@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -24,10 +25,10 @@ public class LoadingManager : MonoBehaviour {
 
 		async = SceneManager.LoadSceneAsync ("Testing");
 		async.allowSceneActivation = false;
-		Repeat ();
+		StartCoroutine (Repeat ());
 	}
 
-	void Repeat () {
+	IEnumerator Repeat () {
 		while (!Already) {
 			strProgress = strProgress + async.progress.ToString() + " ";
 			Debug.Log (strProgress);
@@ -36,6 +37,7 @@ public class LoadingManager : MonoBehaviour {
 				async.allowSceneActivation = true;
 				Already = true;
 			}
+			yield return null;
 		}
 		loadingSprite.color = new Color (1f, 1f, 1f, 1f);
 		async.allowSceneActivation = true;

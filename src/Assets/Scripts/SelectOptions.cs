@@ -36,12 +36,12 @@ public class SelectOptions : MonoBehaviour {
         {
             OptionList.keyboardConfig = OptionList.GetPreviousOption(OptionList.keyboardConfig);
         }
-        if (Input.GetKey(KeyCode.Escape) || Input.GetMouseButtonDown(1))
+        if (Input.GetKeyDown(KeyCode.Escape) || Input.GetMouseButtonDown(1))
         {
             OptionList.keyboardConfig = prevConfig;
             StartCoroutine(LoadAScene(""));
         }
-        if (Input.GetKey(KeyCode.Space) || Input.GetKey(KeyCode.KeypadEnter) || Input.GetKey(KeyCode.Return))
+        if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.KeypadEnter) || Input.GetKeyDown(KeyCode.Return))
         {
             StartCoroutine(LoadAScene("OK"));
         }

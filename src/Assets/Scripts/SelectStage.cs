@@ -22,11 +22,11 @@ public class SelectStage : MonoBehaviour {
     {
         if (Input.anyKey)
         {
-            if (Input.GetKey(KeyCode.Escape) || Input.GetMouseButtonDown(1))
+            if (Input.GetKeyDown(KeyCode.Escape) || Input.GetMouseButtonDown(1))
             {
                 StartCoroutine(LoadAScene("MainScreen"));
             }
-            if (Input.GetKey(KeyCode.Space) || Input.GetKey(KeyCode.KeypadEnter) || Input.GetKey(KeyCode.Return))
+            if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.KeypadEnter) || Input.GetKeyDown(KeyCode.Return))
             {
                 StartCoroutine(LoadAScene(""));
             }
