@@ -19,17 +19,10 @@ public class CharacterSelect : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        var source = stoppable.GetComponent<AudioSource>();
-        var dondesuena = donde.GetComponent<AudioSource>();
-        var narrative = narrator.GetComponent<AudioSource>();
         narrator.PlayOneShot(Resources.Load<AudioClip>("SFX/0/selectvoice"), 4f);
-        var p1Renderer = player1Renderer.GetComponent<SpriteRenderer>();
         player1Renderer.sprite = CharacterList.GetCharacter(Player1).Face;
-        var p1nameRenderer = player1nameRenderer.GetComponent<SpriteRenderer>();
         player1nameRenderer.sprite = CharacterList.GetCharacterName(Player1);
-        var p2Renderer = player2Renderer.GetComponent<SpriteRenderer>();
         player2Renderer.sprite = CharacterList.GetCharacter(Player2).Face;
-        var p2nameRenderer = player2nameRenderer.GetComponent<SpriteRenderer>();
         player2nameRenderer.sprite = CharacterList.GetCharacterName(Player2);
         async = SceneManager.LoadSceneAsync("Testing", LoadSceneMode.Single);
         async.allowSceneActivation = false;

@@ -26,8 +26,6 @@ public class SelectOptions : MonoBehaviour {
         // Update is called once per frame
     void Update()
     {
-        var source = stoppable.GetComponent<AudioSource>();
-        var dondesuena = donde.GetComponent<AudioSource>();
         if (Input.GetKeyDown(KeyCode.RightArrow))
         {
             OptionList.keyboardConfig = OptionList.GetNextOption(OptionList.keyboardConfig);

@@ -6,7 +6,6 @@ public class Stage : MonoBehaviour {
     private static System.Random rndm = new System.Random();
 
     void Start () {
-        var stgRenderer = stageRenderer.GetComponent<SpriteRenderer>();
         if (SelectStage.selectedStage == 0 || isRand)
         {
             isRand = true;

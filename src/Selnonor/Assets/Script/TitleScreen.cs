@@ -14,14 +14,8 @@ public class TitleScreen : MonoBehaviour
     private static System.Random rndm = new System.Random();
     void Start()
     {
-        SpriteRenderer sprintePerso = character.GetComponent<SpriteRenderer>();
         character.sprite = CharacterList.GetCharacter(rndm.Next(1, 4)).Face;
-
-        AudioSource audio1 = donde.GetComponent<AudioSource>();
-        AudioSource audio2 = narrator.GetComponent<AudioSource>();
-
-        AudioClip audioclip = (AudioClip)Resources.Load<AudioClip>("SFX/0/title");
-        narrator.PlayOneShot(audioclip, 4f);
+        narrator.PlayOneShot(Resources.Load<AudioClip>("SFX/0/title"), 4f);
     }
 
     // Update is called once per frame
