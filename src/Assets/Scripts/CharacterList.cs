@@ -25,7 +25,7 @@ public class CharacterList : MonoBehaviour
         }
     }
 
-    public static UnityEngine.Sprite GetStage(string stageName)
+    public static Sprite GetStage(string stageName)
     {
         return Resources.Load<Sprite>("Sprites/Stages/" + stageName);
     }

@@ -178,7 +178,7 @@ public class ControladorJugador : MonoBehaviour {
         if (other.gameObject.name == "player1" || other.gameObject.name == "player2")
         {
             dashScream = false;
-            scream = scream ? !scream : !scream ;
+            scream = !scream;
             if (scream)
             {
                 Speak(voicePush);
@@ -194,7 +194,7 @@ public class ControladorJugador : MonoBehaviour {
         {
             dashScream = false;
             aRenderer.sprite = pushing;
-            scream = scream ? !scream : !scream;
+            scream = !scream;
             if (scream)
             {
                 Speak(voicePush);

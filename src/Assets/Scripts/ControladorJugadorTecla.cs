@@ -11,7 +11,7 @@ public class ControladorJugadorTecla : MonoBehaviour {
     {
         KeyCode teclaActual;
         TextoTecla = GetComponent<Text>();
-        if (gameObject.gameObject.name == "jugador1Tecla")
+        if (gameObject.name == "jugador1Tecla")
         {
             teclaActual = TeclasQTE.TeclaJugador1();
         }

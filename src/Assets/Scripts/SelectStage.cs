@@ -83,7 +83,7 @@ public class SelectStage : MonoBehaviour {
 
     public void SetOption(int option)
     {
-        Stage.isRand = option == 0 ? true : false; 
+        Stage.isRand = option == 0;
         selectedStage = option;
     }
 
