@@ -33,16 +33,16 @@ public class CharacterList : MonoBehaviour
     public static Character GetCharacter(string name)
     {
         string directory = "Sprites/Characters/";
-        string sandverb = "SFX/";
+        string soundDirectory = "SFX/";
         Sprite stand = Resources.Load<Sprite>(directory + name + "_stnd");
         Sprite run = Resources.Load<Sprite>(directory + name + "_rn");
         Sprite push = Resources.Load<Sprite>(directory + name + "_psh");
         Sprite spriteName = Resources.Load<Sprite>(directory + name);
         Sprite face = Resources.Load<Sprite>(directory + name + "_fc");
-        AudioClip vrun = Resources.Load<AudioClip>(sandverb + name + "/run");
-        AudioClip vpush = Resources.Load<AudioClip>(sandverb + name + "/push");
-        AudioClip vwin = Resources.Load<AudioClip>(sandverb + name + "/win");
-        AudioClip vlose = Resources.Load<AudioClip>(sandverb + name + "/lose");
+        AudioClip vrun = Resources.Load<AudioClip>(soundDirectory + name + "/run");
+        AudioClip vpush = Resources.Load<AudioClip>(soundDirectory + name + "/push");
+        AudioClip vwin = Resources.Load<AudioClip>(soundDirectory + name + "/win");
+        AudioClip vlose = Resources.Load<AudioClip>(soundDirectory + name + "/lose");
         return new Character(name, stand, run, push, spriteName, face, vrun, vpush, vwin, vlose);
     }
 

@@ -9,7 +9,7 @@ public class ControladorJugador : MonoBehaviour {
 	private bool isOver;
     private bool scream;
     private bool dashScream;
-    private static CombatManager TextoVictoria;
+    private static CombatManager combatManager;
     public AudioSource Voice;
     private AudioClip voiceRun;
     private AudioClip voicePush;
@@ -61,24 +61,24 @@ public class ControladorJugador : MonoBehaviour {
 		}
         else
         {
-            KeyCode direction;
+            KeyCode dashKey;
 
             float move = 0f;
 
             switch (gameObject.name)
             {
                 case "player1":
-                    direction = TeclasQTE.TeclaJugador1();
+                    dashKey = TeclasQTE.TeclaJugador1();
                     break;
                 case "player2":
-                    direction = TeclasQTE.TeclaJugador2();
+                    dashKey = TeclasQTE.TeclaJugador2();
                     break;
                 default:
-                    direction = TeclasQTE.TeclaJugador1();
+                    dashKey = TeclasQTE.TeclaJugador1();
                     break;
             }
 
-            if (Input.GetKeyDown(direction))
+            if (Input.GetKeyDown(dashKey))
             {
                 TeclasQTE.valorCase += 1;
                 move = 5f + push;
@@ -147,20 +147,20 @@ public class ControladorJugador : MonoBehaviour {
 				if (transform.position.x <= boundary * -1) 
 				{
 						isOver = true;
-						TextoVictoria = GameObject.Find ("Victoria").GetComponent<CombatManager> ();
+						combatManager = GameObject.Find ("Victoria").GetComponent<CombatManager> ();
 						ControladorJugador segundo = GameObject.Find ("player2").GetComponent<ControladorJugador> ();
                         Speak(voiceLose);
-						TextoVictoria.darVictoria (segundo.charName);
+						combatManager.darVictoria (segundo.charName);
 				}
 				break;
 				case "player2":
 				if (transform.position.x >= boundary) 
 				{
 						isOver = true;
-						TextoVictoria = GameObject.Find ("Victoria").GetComponent<CombatManager> ();
+						combatManager = GameObject.Find ("Victoria").GetComponent<CombatManager> ();
 						ControladorJugador primero = GameObject.Find ("player1").GetComponent<ControladorJugador> ();
                         Speak(voiceLose);
-                        TextoVictoria.darVictoria (primero.charName);
+                        combatManager.darVictoria (primero.charName);
 				}
 				break;
 			}
